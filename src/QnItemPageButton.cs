@@ -1,0 +1,3 @@
+public class QnItemPageButton : QnEvent {
+    public QnElement onButton;
+}

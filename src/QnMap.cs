@@ -1,0 +1,3 @@
+public class QnMap : TGlobalSingleton<QnMap> {
+    public QnCoinsController coins;
+}

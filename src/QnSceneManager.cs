@@ -1,0 +1,6 @@
+public class QnSceneManager {
+    public enum Scene {
+        MAP,
+        HO_PAINTERS_STUDIO
+    }
+}

@@ -1,0 +1,3 @@
+public class QnShop : TGlobalSingleton<QnShop> {
+    public QnShopView view;
+}
