@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -99,11 +100,11 @@ public class JobTests {
     [Fact]
     public void MemoryGameDealsTimesMatchesRedealsPausesAndEnds() {
         TestGame game = new TestGame();
-        string dealt = game.Run("play mg_pexeso", "wait 2", "screen");
-        Assert.Equal(12, Regex.Matches(dealt, @"tile_img_\d\d picture=item_\w+").Count);
-        Assert.Contains("  tut_arrow_01", dealt);
-        Assert.Contains("  tutorial_click", dealt);
-        Assert.Contains("time_text \"0:30\"", dealt);
+        string screen = game.Run("play mg_pexeso", "wait 2", "screen");
+        Assert.Equal(12, Regex.Matches(screen, @"tile_img_\d\d picture=item_\w+").Count);
+        Assert.Contains("  tut_arrow_01", screen);
+        Assert.Contains("  tutorial_click", screen);
+        Assert.Contains("time_text \"0:30\"", screen);
 
         game.Run("click tutorial_click", "click tile_back_05", "click tile_back_12", "wait 1", "click tutorial_click", "wait 1.5");
         Assert.True(TestGame.Get<QnTutorial>().MgPexesoTutorialCompleted);
@@ -120,11 +121,11 @@ public class JobTests {
         int left = timers.GetTimer("mg_pexeso").timerValue;
         game.ClearBoardAfterTutorial();
         Assert.Equal(left + 5, timers.GetTimer("mg_pexeso").timerValue);
-        Vector3 dealtAt = TestGame.Tile(0).transform.position;
+        int[] dealt = TestGame.Pexeso.tiles.Select(tile => tile.customIndex).ToArray();
         game.Run("wait 4");
         Assert.Contains("your_score_value_text \"6\"", game.Run("screen"));
         Assert.All(TestGame.Pexeso.tiles, tile => Assert.True(tile.GetComponent<QnEvent>().enabled));
-        Assert.NotEqual(dealtAt, TestGame.Tile(0).transform.position);
+        Assert.NotEqual(dealt, TestGame.Pexeso.tiles.Select(tile => tile.customIndex).ToArray());
 
         game.Run("click pause_button");
         left = timers.GetTimer("mg_pexeso").timerValue;
@@ -154,6 +155,13 @@ public class JobTests {
         Assert.Contains("energy_value_text \"5\"", screen);
         Assert.Contains("player_name_text \"Player\"", screen);
         Assert.Contains("play_again_btn material=ui_grayscale", screen);
+        Assert.Contains("  page_dot_02", screen);
+        Assert.DoesNotContain("  page_dot_03", screen);
+        QnWinScreen winScreen = TestGame.Get<QnHud>().winScreen;
+        winScreen.OnSliderValueChange(new Vector2(0.5f, 0f));
+        Assert.True(TestGame.Element("page_dot_on_01").IsActive() && TestGame.Element("page_dot_on_02").IsActive());
+        winScreen.OnSliderValueChange(new Vector2(0.75f, 0f));
+        Assert.False(TestGame.Element("page_dot_on_01").IsActive());
 
         Match found = Regex.Match(screen, @"  (item_\w+) picture=");
         Assert.Equal(1, TestGame.Get<QnInventory>().GetItemCount(found.Groups[1].Value));
@@ -203,6 +211,7 @@ public class JobTests {
         string screen = game.Run("wait 45", "wait 2", "screen");
         Assert.Contains("hero_title \"" + Texts["architect"] + "\"", screen);
         Assert.Contains("hero_progress_text \"66% complete\"", screen);
+        Assert.Contains("coin_value_text \"1040\"", screen);
         screen = game.Run("click continue_btn", "wait 0.5", "play ho_ballet_studio", "screen");
         Assert.StartsWith("scene ho_ballet_studio", screen);
         Assert.DoesNotContain("  character_dialogue", screen);
@@ -213,6 +222,7 @@ public class JobTests {
         }
         screen = game.Run("wait 45", "wait 2", "screen");
         Assert.Contains("hero_progress_text \"" + Texts["ready_to_unlock"] + "\"", screen);
+        Assert.Equal(100f, TestGame.Get<QnHeroManager>().heroes[0].heroPercentUnlocked, 3);
         screen = game.Run("click continue_btn", "wait 0.5", "play ho_ballet_studio", "screen");
         Assert.Contains("dialogue_text \"" + Texts["architect_recruit_01"] + "\"", screen);
         screen = game.Run("click character_dialogue", "click character_dialogue", "wait 0.5", "screen");
