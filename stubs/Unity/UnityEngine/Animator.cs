@@ -3,6 +3,5 @@ namespace UnityEngine;
 
 public class Animator : Behaviour
 {
-    public string currentState { get; private set; }
-    public void Play(string stateName) => currentState = stateName;
+    public void Play(string stateName) { }
 }

@@ -14,8 +14,6 @@ public class Component : Object
 
     public T GetComponent<T>() => _gameObject.GetComponent<T>();
     public Component GetComponent(Type type) => _gameObject.GetComponent(type);
-    public T[] GetComponents<T>() => _gameObject.GetComponents<T>();
-    public T GetComponentInChildren<T>(bool includeInactive = false) => _gameObject.GetComponentInChildren<T>(includeInactive);
     public T[] GetComponentsInChildren<T>(bool includeInactive = false) => _gameObject.GetComponentsInChildren<T>(includeInactive);
 
     public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)

@@ -41,11 +41,6 @@ public sealed class Coroutine : YieldInstruction
         return c;
     }
 
-    internal static void StopAll(MonoBehaviour owner)
-    {
-        foreach (var c in _all) if (ReferenceEquals(c._owner, owner)) c._done = true;
-    }
-
     internal static void ResumeDue()
     {
         foreach (var c in _all.ToArray())

@@ -67,19 +67,6 @@ public sealed class GameObject : Object
         return null;
     }
 
-    public T[] GetComponents<T>()
-    {
-        var list = new List<T>();
-        foreach (var c in _components) if (c is T t) list.Add(t);
-        return list.ToArray();
-    }
-
-    public T GetComponentInChildren<T>(bool includeInactive = false)
-    {
-        var all = GetComponentsInChildren<T>(includeInactive);
-        return all.Length > 0 ? all[0] : default;
-    }
-
     public T[] GetComponentsInChildren<T>(bool includeInactive = false)
     {
         var list = new List<T>();

@@ -18,7 +18,6 @@ public class MonoBehaviour : Behaviour
     private MethodInfo[] _ownMessages;
 
     public Coroutine StartCoroutine(IEnumerator routine) => Coroutine.Start(this, routine);
-    public void StopAllCoroutines() => Coroutine.StopAll(this);
     public static void print(object message) => Debug.Log(message);
 
     internal bool Has(int message) => (_ownMessages ??= Messages(GetType()))[message] is not null;

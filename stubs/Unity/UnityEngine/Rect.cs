@@ -9,8 +9,6 @@ public struct Rect
     public float y { get; set; }
     public float width { get; set; }
     public float height { get; set; }
-    public float xMin => x;
-    public float yMin => y;
     public float xMax => x + width;
     public float yMax => y + height;
 }

@@ -50,26 +50,12 @@ public class Transform : Component
     }
 
     public Transform GetChild(int index) => _children[index];
-    public int GetSiblingIndex() => Siblings.IndexOf(this);
 
     public void SetAsFirstSibling()
     {
         var list = Siblings;
         list.Remove(this);
         list.Insert(0, this);
-    }
-
-    public void SetAsLastSibling()
-    {
-        var list = Siblings;
-        list.Remove(this);
-        list.Add(this);
-    }
-
-    public Transform Find(string name)
-    {
-        foreach (var child in _children) if (child.name == name) return child;
-        return null;
     }
 }
 

@@ -37,7 +37,6 @@ public class ScrollSnap : MonoBehaviour
         }
     }
 
-    public int CurrentPage() => _page;
 
     public void ChangePage(int page)
     {
