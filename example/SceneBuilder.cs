@@ -29,7 +29,7 @@ public static class SceneBuilder {
         hud.uiGrayscale = new Material("ui_grayscale");
         hud.uiHo = Hidden(Element("ui_ho", hudRoot.transform));
         BuildWinScreen(hudRoot.transform);
-        hud.itemInfoHover = Hidden(Add<QnItemInfoHover>("item_info_hover", hudRoot.transform, typeof(Image)));
+        hud.itemInfoHover = Hidden(Add<QnItemInfoHover>("item_info_hover", hudRoot.transform, typeof(Image), typeof(QnDefaultEvent)));
         hud.itemInfoHover.itemName = Text("item_info_name", hud.itemInfoHover.transform);
         hud.itemInfoHover.itemPicture = Picture("item_info_picture", hud.itemInfoHover.transform);
         hud.characterDialogue = Hidden(Add<QnCharacterDialogue>("character_dialogue", hudRoot.transform, typeof(Image), typeof(QnDefaultEvent)));

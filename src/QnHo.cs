@@ -16,11 +16,13 @@ public class QnHo : TGlobalSingleton<QnHo> {
 
     public void ReplayHO() {
         Hud.Hide(QnHud.HudElement.UI_WIN_SCREEN);
+        Hud.itemInfoHover.Hide();
         Game.SwitchScene(Game.CurrentScene.SceneName, false, 0f);
     }
 
     public void ExitHO() {
         Hud.Hide(QnHud.HudElement.UI_WIN_SCREEN);
+        Hud.itemInfoHover.Hide();
         Game.SwitchScene(Game.CurrentScene.GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
     }
 }

@@ -10,4 +10,8 @@ public class QnItemInfoHover : QnElement {
         itemPicture.SetTexture(ItemManager.LoadItemTexture(item.fullItemName));
         transform.position = position;
     }
+
+    void OnItemInfoHoverPointerUp() {
+        Hide();
+    }
 }

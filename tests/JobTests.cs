@@ -168,13 +168,17 @@ public class JobTests {
         screen = game.Run("click play_again_btn", "wait 1", "click " + found.Groups[1].Value, "screen");
         Assert.Contains("  win_screen", screen);
         Assert.Contains("item_info_name \"" + Texts[found.Groups[1].Value] + "\"", screen);
+        Assert.DoesNotContain("  item_info_hover", game.Run("click item_info_hover", "screen"));
 
-        Assert.StartsWith("scene map", game.Run("click continue_btn", "wait 1", "screen"));
-        Assert.DoesNotContain("  win_screen", game.Run("screen"));
+        screen = game.Run("click " + found.Groups[1].Value, "click continue_btn", "wait 1", "screen");
+        Assert.StartsWith("scene map", screen);
+        Assert.DoesNotContain("  win_screen", screen);
+        Assert.DoesNotContain("  item_info_hover", screen);
 
         game.Run("play ho_ballet_studio", "click character_dialogue", "click character_dialogue", "wait 1");
         screen = game.Run("play mg_pexeso", "wait 45", "screen");
         Assert.Contains("play_again_btn material=ui_default", screen);
+        Assert.DoesNotContain("  item_info_hover", screen);
         screen = game.Run("click play_again_btn", "wait 0.5", "screen");
         Assert.StartsWith("scene mg_pexeso", screen);
         Assert.DoesNotContain("  win_screen", screen);
