@@ -23,7 +23,7 @@ public class QnCamera : QnElement
 		{
 			multiplier = _initOrthoSize / multiplier;
 		}
-		else if(multiplier < 1)
+		else
 		{
 			multiplier = _initOrthoSize * multiplier;
 		}

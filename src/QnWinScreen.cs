@@ -364,11 +364,10 @@ public class QnWinScreen : QnElement {
             float heroAnimTime = 0f;
             int itemCount = 0;
 
-            QnElement temp;
             for (int j = 0; j < itemsFoundList.transform.childCount; j++)
             {
                 int _j = j;
-                temp = itemsFoundList.transform.GetChild(j).GetComponent<QnElement>();
+                QnElement temp = itemsFoundList.transform.GetChild(j).GetComponent<QnElement>();
 
                 if(_upgradedHeroes[i].items.Contains(temp.name)){
                     heroAnimTime = timedelay + 1f * itemCount;
@@ -428,11 +427,12 @@ public class QnWinScreen : QnElement {
                 });
                 charSequence.Play();
                 // Example: if the first hero has items starting at 1.5 s and 2.5 s, the next
-                // hero's timing starts at 1.5 + 2.5 + 0.2 = 4.2 s.
-                timedelay += heroAnimTime + 0.2f;
+                // hero's timing starts at 1.5 + 2 + 0.2 = 3.7 s.
+                timedelay += 1f * itemCount + 0.2f;
                 charCount++;
             }
         }
+        DOTween.Sequence().AppendInterval(timedelay).AppendCallback(delegate { itemsScrollRect.horizontal = true; });
     }
 
     /// <summary>

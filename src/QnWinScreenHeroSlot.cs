@@ -36,6 +36,6 @@ public class QnWinScreenHeroSlot : QnElement {
         // The barrier's alpha is 1 minus the fill, so it fades out as the bar fills.
         barrier.SetColor(new Color(0f, 0f, 0f, 1f-barFillFrom));
         _barTween = progressBar._image.DOFillAmount(barFillTo, _animationTime).SetDelay(delay);
-        _barrierTween = barrier._image.DOColor(new Color(1f, 1f, 1f, 1f - barFillTo), _animationTime).SetDelay(delay);
+        _barrierTween = barrier._image.DOColor(new Color(0f, 0f, 0f, 1f - barFillTo), _animationTime).SetDelay(delay);
     }
 }

@@ -43,6 +43,9 @@ public class JobTests {
         qnCamera.Zoom(1f, 0.5f);
         game.Run("wait 1.1");
         Assert.Equal(2.1f, camera.orthographicSize, 3);
+        qnCamera.Zoom(1f, 1f);
+        game.Run("wait 1.1");
+        Assert.Equal(4.2f, camera.orthographicSize, 3);
         Vector3 start = camera.transform.localPosition;
         qnCamera.ShakePosition(1f, 1f, 1f);
         game.Run("wait 0.3");
@@ -216,6 +219,11 @@ public class JobTests {
         Assert.Contains("hero_title \"" + Texts["architect"] + "\"", screen);
         Assert.Contains("hero_progress_text \"66% complete\"", screen);
         Assert.Contains("coin_value_text \"1040\"", screen);
+        Assert.Equal(4, Regex.Matches(screen, @"  (item_\w+) picture=\1\b").Count);
+        Assert.DoesNotContain("  item_drawing_board1", screen);
+        Assert.DoesNotContain("  item_construction_pencil1", screen);
+        Assert.Equal(0f, TestGame.Element("hero_barrier")._image.color.r);
+        Assert.True(TestGame.Get<QnHud>().winScreen.itemsScrollRect.horizontal);
         screen = game.Run("click continue_btn", "wait 0.5", "play ho_ballet_studio", "screen");
         Assert.StartsWith("scene ho_ballet_studio", screen);
         Assert.DoesNotContain("  character_dialogue", screen);
