@@ -114,15 +114,14 @@ public class SceneHoFilmSet : THoScene
 	/// </summary>
 	private void OnScientistMeetEnd()
 	{
-		// global:: keeps QnSceneManager bound to the top-level type whatever else is in scope.
 		// OnScientistRecruitEnd makes the identical switch, so the meet and recruit paths end in
 		// the same place.
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	private void OnScientistRecruitEnd()
 	{
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	/// <summary>

@@ -127,15 +127,13 @@ public class SceneHoLaboratory : THoScene
 	/// </summary>
 	private void OnComposerMeetEnd()
 	{
-		// global:: forces the lookup of QnSceneManager from the global namespace, so a nearer
-		// symbol of that name cannot shadow it. Both end handlers switch to the map with the same
-		// false and 0f arguments.
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		// Both end handlers switch to the map with the same false and 0f arguments.
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	private void OnComposerRecruitEnd()
 	{
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	/// <summary>

@@ -121,15 +121,13 @@ public class SceneHoShatteredGlasshouse : THoScene
 	/// </summary>
 	private void OnMovieMeetEnd()
 	{
-		// global:: starts the lookup at the global namespace, so nothing named QnSceneManager
-		// closer in scope can capture this reference. Meet and recruit both leave for the map with
-		// the same false and 0f arguments.
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		// Meet and recruit both leave for the map with the same false and 0f arguments.
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	private void OnMovieRecruitEnd()
 	{
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	/// <summary>

@@ -120,14 +120,13 @@ public class SceneHoSymphonicTheatre : THoScene
 	/// </summary>
 	private void OnPharaohMeetEnd()
 	{
-		// global:: resolves QnSceneManager from the global namespace regardless of what is in
-		// scope. Meet and recruit both end with this same switch to the map.
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		// Meet and recruit both end with this same switch to the map.
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	private void OnPharaohRecruitEnd()
 	{
-		Game.SwitchScene(this.GetSceneName(global::QnSceneManager.Scene.MAP), false, 0f);
+		Game.SwitchScene(GetSceneName(QnSceneManager.Scene.MAP), false, 0f);
 	}
 
 	/// <summary>
