@@ -323,15 +323,15 @@ public class QnWinScreen : QnElement {
                 }
             }
 
-            info.canUnlock = bIsUnlocked ? 1.0f : ((float)itemCountUnlocked / (float)itemCountOverall);
+            info.canUnlock = bIsUnlocked ? 1.0f : ((float)itemCountUnlocked / itemCountOverall);
 
                
             if(info.items.Count > 0)
                 _upgradedHeroes.Add(info);
 
             // The gain must be taken before the assignment below replaces the old percent.
-            _totalLevelProgress += (float)itemCountUnlocked / (float)itemCountOverall * 100f - HeroManager.heroes[a].heroPercentUnlocked;
-            HeroManager.heroes[a].heroPercentUnlocked = (float)itemCountUnlocked / (float)itemCountOverall * 100f;
+            _totalLevelProgress += (float)itemCountUnlocked / itemCountOverall * 100f - HeroManager.heroes[a].heroPercentUnlocked;
+            HeroManager.heroes[a].heroPercentUnlocked = (float)itemCountUnlocked / itemCountOverall * 100f;
         }
     }
 
@@ -441,24 +441,24 @@ public class QnWinScreen : QnElement {
     /// and fills to 10%.
     /// </summary>
     void LevelProgressBarAnimation() {
-        progressBar._image.fillAmount = (TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f;
-        float startPercent = (TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f;
+        progressBar._image.fillAmount = (Globals.xpProgress % 100f) / 100f;
+        float startPercent = (Globals.xpProgress % 100f) / 100f;
         _completeLocalText = GetLocalText("complete");
-        QnUtil.AppendString(ref _stringHelper, true, ((int)TGlobalSingleton<QnGlobals>.Instance.xpProgress).ToString(), "% ", _completeLocalText);
+        QnUtil.AppendString(ref _stringHelper, true, ((int)Globals.xpProgress).ToString(), "% ", _completeLocalText);
 
         progressBarText.SetText(_stringHelper.ToString());
 
-        float startProgress = TGlobalSingleton<QnGlobals>.Instance.xpProgress;
-        TGlobalSingleton<QnGlobals>.Instance.xpProgress += _totalLevelProgress / 4f;
+        float startProgress = Globals.xpProgress;
+        Globals.xpProgress += _totalLevelProgress / 4f;
 
         int lvlBefore = (int)startProgress / 100;
-        int lvl = (int)TGlobalSingleton<QnGlobals>.Instance.xpProgress / 100;
+        int lvl = (int)Globals.xpProgress / 100;
 
         progressParticles.Hide(true, 0);
 
-        if (startProgress != TGlobalSingleton<QnGlobals>.Instance.xpProgress) {
+        if (startProgress != Globals.xpProgress) {
             //calculate the starting pos and end pos of the bar
-            float endPercent = (TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f;
+            float endPercent = (Globals.xpProgress % 100f) / 100f;
             float barWidth = progressBar._rectTransform.sizeDelta.x / 2;
             float barStart = progressBar.transform.localPosition.x - barWidth;
             float barEnd = progressBar.transform.localPosition.x + barWidth;
@@ -492,7 +492,7 @@ public class QnWinScreen : QnElement {
                     progressBarText.SetText(_stringHelper.ToString());
                 }).OnComplete(delegate () {
                     progressBar._image.fillAmount = 0f;
-                    progressBar._image.DOFillAmount((TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f, 1f).OnUpdate(delegate () {
+                    progressBar._image.DOFillAmount((Globals.xpProgress % 100f) / 100f, 1f).OnUpdate(delegate () {
                         QnUtil.AppendString(ref _stringHelper, true, ((int)(progressBar._image.fillAmount * 100f)).ToString(), "% ", _completeLocalText);
                         progressBarText.SetText(_stringHelper.ToString());
                     });
@@ -501,16 +501,16 @@ public class QnWinScreen : QnElement {
             else {
                 DOTween.Sequence().AppendInterval(animDelay).AppendCallback(delegate {
                     progressParticles.Show();
-                    progressParticles.transform.DOLocalMove(endPosV, 2f);
+                    progressParticles.transform.DOLocalMove(endPosV, progressAnimTime);
                 });
-                progressBar._image.DOFillAmount((TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f, 2f).SetDelay(animDelay).OnUpdate(delegate () {
+                progressBar._image.DOFillAmount((Globals.xpProgress % 100f) / 100f, progressAnimTime).SetDelay(animDelay).OnUpdate(delegate () {
                     QnUtil.AppendString(ref _stringHelper, true, ((int)(progressBar._image.fillAmount * 100f)).ToString(), "% ", _completeLocalText);
                     progressBarText.SetText(_stringHelper.ToString());
                 });
             }
         }
         else {
-            progressBar._image.fillAmount = (TGlobalSingleton<QnGlobals>.Instance.xpProgress % 100f) / 100f;
+            progressBar._image.fillAmount = (Globals.xpProgress % 100f) / 100f;
             QnUtil.AppendString(ref _stringHelper, true, ((int)(progressBar._image.fillAmount * 100f)).ToString(), "% ", _completeLocalText);
             progressBarText.SetText(_stringHelper.ToString());
         }
@@ -546,7 +546,7 @@ public class QnWinScreen : QnElement {
     private int _sliderPages = 0;
     private float _sliderBeginDragPosition;
     private float[] _sliderPageSteps;
-    private float GetClothingSliderValue() {
+    private float GetItemsSliderValue() {
         return itemsScrollRect.horizontalNormalizedPosition;
     }
 
@@ -556,14 +556,14 @@ public class QnWinScreen : QnElement {
         UpdateSliderPages();
         UpdateSliderPageSteps();
         UpdateSliderDotsCount();
-        UpdateSliderDots(GetClothingSliderValue());
+        UpdateSliderDots(GetItemsSliderValue());
     }
 
     void UpdateSliderPages() {
         // Five items per page. For example, 7 items give 2 pages, each covering 0.5 of the scroll
         // range.
-        _sliderPages = Mathf.CeilToInt((float)_itemsCount / 5f);
-        _sliderPageOffset = 1f / ((float)_sliderPages);
+        _sliderPages = Mathf.CeilToInt((float)_itemsCount / _itemsPerPage);
+        _sliderPageOffset = 1f / _sliderPages;
     }
     
     void UpdateSliderPageSteps(){
