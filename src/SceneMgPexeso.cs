@@ -54,7 +54,7 @@ public class SceneMgPexeso : TGameScene
 	public float whirpoolStartScale = 0.8f;
 	public float whirpoolEndScale = 1.3f;
 
-	private Vector3 _flippedPosition = new Vector3(0, 180f, 0);
+	private Vector3 _flippedRotation = new Vector3(0, 180f, 0);
 	private Vector3 _centerVector = Vector3.zero;
 	private Vector3 _punchStrength = new Vector3(0.075f, 0.075f, 0);
 
@@ -83,7 +83,7 @@ public class SceneMgPexeso : TGameScene
 	private int _tutPhase = 0;
 	private List<QnItem> _itemsList;
 
-	protected override System.Collections.IEnumerator OnEnter()
+	protected override IEnumerator OnEnter()
 	{
 		if (Globals.MgGlobals.MgInfo == null)
 			Globals.MgGlobals.LoadMgInfo(SceneName);
@@ -95,7 +95,7 @@ public class SceneMgPexeso : TGameScene
 		// would fly back to the center.
 		SetStartPositions();
 		TeleportTilesToCenter();
-		ResetIndexes();
+		ResetSelectedTiles();
 		SetNewPairs();
 		UpdateTimer(timeInSeconds);
 		SetTutorial();
@@ -114,7 +114,7 @@ public class SceneMgPexeso : TGameScene
 		_score = 0;
 		_completedLog = new List<string>();
 
-		Element("bonus_time_text").SetText("+" + roundAward + "s");
+		Element(BONUS_TIME_TEXT).SetText("+" + roundAward + "s");
 	}
 
 	private void SetTutorial()
@@ -134,7 +134,7 @@ public class SceneMgPexeso : TGameScene
 	{
 		if (_tutPhase == 0)
 		{
-			Element("tutorial_click").Hide(true);
+			Element(TUTORIAL_CLICK).Hide(true);
 
 			tutArrow01.FadeOut(0.25f, 0, -1, true);
 			tutArrowA01.FadeIn(0.25f, 1);
@@ -150,11 +150,11 @@ public class SceneMgPexeso : TGameScene
 				tiles[i].DisableEvent();
 			}
 
-			Element("pause_button").DisableEvent();
+			Element(PAUSE_BUTTON).DisableEvent();
 		}
 		else if (_tutPhase == 1)
 		{
-			Element("tutorial_click").Hide(true);
+			Element(TUTORIAL_CLICK).Hide(true);
 
 			description.SetText(GetLocalText("mg_pexeso_tutorial_03"));
 			description.TextScribe(2, 0, -1);
@@ -168,7 +168,7 @@ public class SceneMgPexeso : TGameScene
 				tiles[i].EnableEvent();
 			}
 
-			Element("pause_button").EnableEvent();
+			Element(PAUSE_BUTTON).EnableEvent();
 
 			StartTimer();
 			Tutorial.CompleteMgPexesoTutorial();
@@ -471,7 +471,7 @@ public class SceneMgPexeso : TGameScene
 		// Disabling the flipped tile stops it being picked as both tiles of a pair. Matched tiles
 		// stay disabled until EnableTiles runs after the next deal.
 		element.DisableEvent();
-		element.transform.DORotate(_flippedPosition, flipTime);
+		element.transform.DORotate(_flippedRotation, flipTime);
 
 		if (_firstTile == null)
 		{
@@ -500,10 +500,10 @@ public class SceneMgPexeso : TGameScene
 
 		// Runs right after the synchronous index lookups in FlipBack and OnPairFound, so their
 		// delayed callbacks still have the right tiles once the fields are cleared.
-		ResetIndexes();
+		ResetSelectedTiles();
 	}
 
-	private void ResetIndexes()
+	private void ResetSelectedTiles()
 	{
 		_firstTile = _secondTile = null;
 	}
@@ -531,7 +531,7 @@ public class SceneMgPexeso : TGameScene
 				description.SetText(GetLocalText("mg_pexeso_tutorial_02"));
 				description.TextScribe(2, 0, -1);
 
-				Element("tutorial_click").Show();
+				Element(TUTORIAL_CLICK).Show();
 			}
 		});
 	}
@@ -548,7 +548,7 @@ public class SceneMgPexeso : TGameScene
 		PauseTimer();
 		TimerManager.UpdateTimerTime(_MG_PEXESO_TIMER, TimerManager.GetTimer(_MG_PEXESO_TIMER).timerValue + roundAward);
 		UpdateTimer(TimerManager.GetTimer(_MG_PEXESO_TIMER).timerValue);
-		Element("bonus_time_text").AnimateFx("bonus");
+		Element(BONUS_TIME_TEXT).AnimateFx("bonus");
 
 		DOTween.Sequence().AppendInterval(1).AppendCallback(() =>
 		{
