@@ -102,7 +102,6 @@ public class SceneHoSeedyApartment : THoScene
 	private static readonly string ITEM_WAYANG_PUPPET = "item_wayang_puppet";
 	private static readonly string ITEM_BURNING_SKULL_03 = "item_burning_skull_03";
 	#endregion
-	// ---------- СЦЕНЫ ----------
 
 	protected override void OnPrisonerMeet()
 	{

@@ -25,8 +25,7 @@ public class StartUp : MonoBehaviour {
 	/// </summary>
 	public string getAppsFlyerId()
 	{
-		string uid = AppsFlyer.getAppsFlyerId ();
-		return uid;
+		return AppsFlyer.getAppsFlyerId ();
 	}
 
 }
